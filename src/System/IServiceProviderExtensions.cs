@@ -1,0 +1,143 @@
+using VelraTro.Security;
+using VelraTro.Security.Hardware;
+using VelraTro.Security.Model;
+
+using Microsoft.Extensions.DependencyInjection;
+
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace System
+{
+    /// <summary>
+    /// These lists are static and shared by every service provider in the process. Registration
+    /// order decides which handler wins when several match.
+    /// </summary>
+    public static class IServiceProviderExtensions
+    {
+        internal static readonly List<System.Type> HardwareServiceBaseTypes = new List<System.Type>();
+        internal static readonly List<System.Type> HardwareSubscribeServiceBaseTypes = new List<System.Type>();
+
+        /// <summary>
+        /// The match needs all of these: the producer name equals ProducerCode ignoring case, and
+        /// the DeviceType is the same. The version is compared only when the model gives one. The
+        /// first match in registration order is used. Because the attributes are inherited, a
+        /// vendor class picks up DeviceType from its base, such as AttendanceServiceBase.
+        /// </summary>
+        public static THardwareService GetHardwareService<THardwareService>(this IServiceProvider provider, DeviceModel model)
+            where THardwareService : IHardwareService
+        {
+            System.Type type = HardwareServiceBaseTypes.FirstOrDefault(t =>
+            {
+                var producerAttr = t.GetCustomAttribute<HardwareProducerAttribute>(true);
+                if (producerAttr == null || !producerAttr.Name.Equals(model.ProducerCode, StringComparison.OrdinalIgnoreCase)) return false;
+
+                var modelAttr = t.GetCustomAttribute<HardwareModelAttribute>(true);
+                if (modelAttr == null || !modelAttr.DeviceType.Equals(model.DeviceType)) return false;
+
+                // A blank model version matches any handler, versioned or not. A non-blank version
+                // must equal the attribute exactly: "1.2" and "1.2.0" parse to unequal Version
+                // values.
+                if (!string.IsNullOrWhiteSpace(model.Version))
+                {
+                    var versionAttr = t.GetCustomAttribute<HardwareVersionAttribute>(true);
+                    // new Version throws on a malformed string. This sits outside the try below,
+                    // so the exception reaches the caller instead of producing null.
+                    if (versionAttr == null || versionAttr.Version != new Version(model.Version)) return false;
+                }
+                return true;
+            });
+
+            if (type != null)
+            {
+                try
+                {
+                    // The instance comes from the container if that concrete type is registered
+                    // there, and is otherwise built with its constructor dependencies injected.
+                    // Any failure in creating it, including a failed cast to THardwareService,
+                    // ends in the default return.
+                    var service = (THardwareService)ActivatorUtilities.GetServiceOrCreateInstance(provider, type);
+                    service.DeviceModel = model;
+                    return service;
+                }
+                catch (Exception) { }
+            }
+            return default;
+        }
+
+        public static HardwareServiceBase GetHardwareService(this IServiceProvider provider, DeviceModel model)
+            => provider.GetHardwareService<HardwareServiceBase>(model);
+
+        /// <summary>
+        /// Follows the same matching rules as GetHardwareService, but searches the
+        /// subscribe-service list.
+        /// </summary>
+        public static THardwareSubscribeService GetHardwareSubscribeService<THardwareSubscribeService>(this IServiceProvider provider, DeviceModel model)
+            where THardwareSubscribeService : IHardwareSubscribeService
+        {
+            System.Type type = HardwareSubscribeServiceBaseTypes.FirstOrDefault(t =>
+            {
+                var producerAttr = t.GetCustomAttribute<HardwareProducerAttribute>(true);
+                if (producerAttr == null || !producerAttr.Name.Equals(model.ProducerCode, StringComparison.OrdinalIgnoreCase)) return false;
+
+                var modelAttr = t.GetCustomAttribute<HardwareModelAttribute>(true);
+                if (modelAttr == null || !modelAttr.DeviceType.Equals(model.DeviceType)) return false;
+
+                if (!string.IsNullOrWhiteSpace(model.Version))
+                {
+                    var versionAttr = t.GetCustomAttribute<HardwareVersionAttribute>(true);
+                    if (versionAttr == null || versionAttr.Version != new Version(model.Version)) return false;
+                }
+                return true;
+            });
+
+            if (type != null)
+            {
+                try
+                {
+                    var service = (THardwareSubscribeService)ActivatorUtilities.GetServiceOrCreateInstance(provider, type);
+                    service.DeviceModel = model;
+                    return service;
+                }
+                catch (Exception) { }
+            }
+            return default;
+        }
+
+        /// <summary>
+        /// Non-generic form for callers that only know the interface. It uses the same matching
+        /// rules and returns null when nothing matches or creation fails.
+        /// </summary>
+        public static IHardwareSubscribeService GetHardwareSubscribeService(this IServiceProvider provider, DeviceModel model)
+        {
+            System.Type type = HardwareSubscribeServiceBaseTypes.FirstOrDefault(t =>
+            {
+                var producerAttr = t.GetCustomAttribute<HardwareProducerAttribute>(true);
+                if (producerAttr == null || !producerAttr.Name.Equals(model.ProducerCode, StringComparison.OrdinalIgnoreCase)) return false;
+
+                var modelAttr = t.GetCustomAttribute<HardwareModelAttribute>(true);
+                if (modelAttr == null || !modelAttr.DeviceType.Equals(model.DeviceType)) return false;
+
+                if (!string.IsNullOrWhiteSpace(model.Version))
+                {
+                    var versionAttr = t.GetCustomAttribute<HardwareVersionAttribute>(true);
+                    if (versionAttr == null || versionAttr.Version != new Version(model.Version)) return false;
+                }
+                return true;
+            });
+
+            if (type != null)
+            {
+                try
+                {
+                    var service = (IHardwareSubscribeService)ActivatorUtilities.GetServiceOrCreateInstance(provider, type);
+                    service.DeviceModel = model;
+                    return service;
+                }
+                catch (Exception) { }
+            }
+            return default;
+        }
+    }
+}

@@ -81,7 +81,7 @@ namespace Microsoft.Extensions.DependencyInjection
         /// application.
         /// </summary>
         public static IServiceCollection AddHardwareSubscribeService<TService>(this IServiceCollection services)
-            where TService : IHardwareService
+            where TService : IHardwareSubscribeService
         {
             System.Type type = typeof(TService);
 

@@ -55,13 +55,13 @@ namespace VelraTro.Security.Hardware
         }
 
         /// <summary>
-        /// The string is always encoded as UTF-8 here, even when the Encoding property is
-        /// overridden. That property only applies when binding from the stream.
+        /// The string is encoded with the Encoding property, the same one the binder reads the
+        /// stream with.
         /// </summary>
         public virtual async Task<object> ExecuteAsync(string dataType, string serializeValue)
         {
             object result;
-            using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(serializeValue)))
+            using (MemoryStream ms = new MemoryStream(Encoding.GetBytes(serializeValue)))
             {
                 result = await ExecuteAsync(dataType, ms);
             }
@@ -189,18 +189,19 @@ namespace VelraTro.Security.Hardware
 
         /// <summary>
         /// The body must be seekable, which means request buffering is enabled, or setting Position
-        /// throws. It is rewound afterwards so later readers start at the beginning, and a UTF-8
-        /// copy is returned so binding never moves the request body.
+        /// throws. It is read and copied in the Encoding property, and rewound afterwards so later
+        /// readers start at the beginning; the copy is returned so binding never moves the request
+        /// body.
         /// </summary>
         private async Task<Stream> GetRequestStream(HttpContext context)
         {
             if (context != null && context.Request != null)
             {
                 context.Request.Body.Position = 0;
-                StreamReader sr = new StreamReader(context.Request.Body);
+                StreamReader sr = new StreamReader(context.Request.Body, Encoding);
                 string body = await sr.ReadToEndAsync();
                 context.Request.Body.Position = 0;
-                return new MemoryStream(Encoding.UTF8.GetBytes(body));
+                return new MemoryStream(Encoding.GetBytes(body));
             }
             return null;
         }

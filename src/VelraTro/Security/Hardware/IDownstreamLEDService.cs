@@ -1,0 +1,6 @@
+namespace VelraTro.Security.Hardware
+{
+    public interface IDownstreamLEDService : IHardwareService
+    {
+    }
+}

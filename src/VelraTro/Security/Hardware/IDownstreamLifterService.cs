@@ -1,0 +1,6 @@
+namespace VelraTro.Security.Hardware
+{
+    public interface IDownstreamLifterService : IHardwareService
+    {
+    }
+}

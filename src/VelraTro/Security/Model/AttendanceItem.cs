@@ -1,0 +1,6 @@
+namespace VelraTro.Security.Model
+{
+    public class AttendanceItem
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace VelraTro.Security.Model
+{
+    public class DeviceOnlineRequest
+    {
+        public string Channel { get; set; }
+    }
+}

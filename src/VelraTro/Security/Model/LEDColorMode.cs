@@ -1,0 +1,7 @@
+namespace VelraTro.Security.Model
+{
+    public enum LEDColorMode
+    {
+        Single
+    }
+}

@@ -33,6 +33,7 @@ namespace VelraTro.Tests
             Assert.NotNull(Find("Acme", DeviceType.Tower, "1.2"));
             Assert.Null(Find("Acme", DeviceType.Tower, "1.2.0"));
             Assert.Null(Find("Acme", DeviceType.AI, "1.2"));
+            Assert.IsType<UnicodeAIService>(Find("unicode", DeviceType.AI, "2.1"));
             Assert.Throws<FormatException>(() => Find("Acme", DeviceType.Tower, "1.x"));
         }
 

@@ -33,13 +33,16 @@ namespace VelraTro.Tests
         }
 
         [Fact]
-        public void TypeOverloads_RejectTheWrongKind()
+        public void Overloads_RejectTheWrongKind_AndTakeTheirOwn()
         {
             var services = new ServiceCollection();
 
             Assert.Throws<NotSupportedException>(() => services.AddHardwareService(typeof(AttendanceHandle)));
             Assert.Throws<NotSupportedException>(() => services.AddHardwareSubscribeService(typeof(AcmeTowerService)));
             Assert.Empty(services);
+
+            services.AddHardwareSubscribeService<AcmeAttendanceSubscribeService>();
+            Assert.Equal(typeof(AcmeAttendanceSubscribeService), Assert.Single(services, d => d.ServiceType == typeof(IHardwareSubscribeService)).ImplementationType);
         }
     }
 }

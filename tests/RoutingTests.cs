@@ -33,6 +33,9 @@ namespace VelraTro.Tests
             Assert.Equal(true, await service.ExecuteAsync("REALTIME"));
             Assert.IsType<TowerItem>(service.Received);
             Assert.Equal(0, context.Request.Body.Position);
+
+            context.Request.Body = new MemoryStream(Encoding.Unicode.GetBytes("\"起重机\""));
+            Assert.Equal("起重机", await context.GetHardwareService(AI).ExecuteAsync("echo"));
         }
 
         [Fact]

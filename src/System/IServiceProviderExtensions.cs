@@ -20,31 +20,32 @@ namespace System
         internal static readonly List<System.Type> HardwareSubscribeServiceBaseTypes = new List<System.Type>();
 
         /// <summary>
-        /// The match needs all of these: the producer name equals ProducerCode ignoring case, and
-        /// the DeviceType is the same. The version is compared only when the model gives one. The
-        /// first match in registration order is used. Because the attributes are inherited, a
-        /// vendor class picks up DeviceType from its base, such as AttendanceServiceBase.
+        /// The match needs all of these: one of the producer names equals ProducerCode ignoring
+        /// case, and one DeviceType is the same. The version is compared only when the model gives
+        /// one, and one of the versions must equal it. The first match in registration order is
+        /// used. Because the attributes are inherited, a vendor class picks up DeviceType from its
+        /// base, such as AttendanceServiceBase.
         /// </summary>
         public static THardwareService GetHardwareService<THardwareService>(this IServiceProvider provider, DeviceModel model)
             where THardwareService : IHardwareService
         {
             System.Type type = HardwareServiceBaseTypes.FirstOrDefault(t =>
             {
-                var producerAttr = t.GetCustomAttribute<HardwareProducerAttribute>(true);
-                if (producerAttr == null || !producerAttr.Name.Equals(model.ProducerCode, StringComparison.OrdinalIgnoreCase)) return false;
+                var producerAttrs = t.GetCustomAttributes<HardwareProducerAttribute>(true);
+                if (!producerAttrs.Any(a => a.Name.Equals(model.ProducerCode, StringComparison.OrdinalIgnoreCase))) return false;
 
-                var modelAttr = t.GetCustomAttribute<HardwareModelAttribute>(true);
-                if (modelAttr == null || !modelAttr.DeviceType.Equals(model.DeviceType)) return false;
+                var modelAttrs = t.GetCustomAttributes<HardwareModelAttribute>(true);
+                if (!modelAttrs.Any(a => a.DeviceType.Equals(model.DeviceType))) return false;
 
                 // A blank model version matches any handler, versioned or not. A non-blank version
-                // must equal the attribute exactly: "1.2" and "1.2.0" parse to unequal Version
+                // must equal an attribute exactly: "1.2" and "1.2.0" parse to unequal Version
                 // values.
                 if (!string.IsNullOrWhiteSpace(model.Version))
                 {
-                    var versionAttr = t.GetCustomAttribute<HardwareVersionAttribute>(true);
+                    var versionAttrs = t.GetCustomAttributes<HardwareVersionAttribute>(true);
                     // new Version throws on a malformed string. This sits outside the try below,
                     // so the exception reaches the caller instead of producing null.
-                    if (versionAttr == null || versionAttr.Version != new Version(model.Version)) return false;
+                    if (!versionAttrs.Any(a => a.Version == new Version(model.Version))) return false;
                 }
                 return true;
             });
@@ -78,16 +79,16 @@ namespace System
         {
             System.Type type = HardwareSubscribeServiceBaseTypes.FirstOrDefault(t =>
             {
-                var producerAttr = t.GetCustomAttribute<HardwareProducerAttribute>(true);
-                if (producerAttr == null || !producerAttr.Name.Equals(model.ProducerCode, StringComparison.OrdinalIgnoreCase)) return false;
+                var producerAttrs = t.GetCustomAttributes<HardwareProducerAttribute>(true);
+                if (!producerAttrs.Any(a => a.Name.Equals(model.ProducerCode, StringComparison.OrdinalIgnoreCase))) return false;
 
-                var modelAttr = t.GetCustomAttribute<HardwareModelAttribute>(true);
-                if (modelAttr == null || !modelAttr.DeviceType.Equals(model.DeviceType)) return false;
+                var modelAttrs = t.GetCustomAttributes<HardwareModelAttribute>(true);
+                if (!modelAttrs.Any(a => a.DeviceType.Equals(model.DeviceType))) return false;
 
                 if (!string.IsNullOrWhiteSpace(model.Version))
                 {
-                    var versionAttr = t.GetCustomAttribute<HardwareVersionAttribute>(true);
-                    if (versionAttr == null || versionAttr.Version != new Version(model.Version)) return false;
+                    var versionAttrs = t.GetCustomAttributes<HardwareVersionAttribute>(true);
+                    if (!versionAttrs.Any(a => a.Version == new Version(model.Version))) return false;
                 }
                 return true;
             });
@@ -113,16 +114,16 @@ namespace System
         {
             System.Type type = HardwareSubscribeServiceBaseTypes.FirstOrDefault(t =>
             {
-                var producerAttr = t.GetCustomAttribute<HardwareProducerAttribute>(true);
-                if (producerAttr == null || !producerAttr.Name.Equals(model.ProducerCode, StringComparison.OrdinalIgnoreCase)) return false;
+                var producerAttrs = t.GetCustomAttributes<HardwareProducerAttribute>(true);
+                if (!producerAttrs.Any(a => a.Name.Equals(model.ProducerCode, StringComparison.OrdinalIgnoreCase))) return false;
 
-                var modelAttr = t.GetCustomAttribute<HardwareModelAttribute>(true);
-                if (modelAttr == null || !modelAttr.DeviceType.Equals(model.DeviceType)) return false;
+                var modelAttrs = t.GetCustomAttributes<HardwareModelAttribute>(true);
+                if (!modelAttrs.Any(a => a.DeviceType.Equals(model.DeviceType))) return false;
 
                 if (!string.IsNullOrWhiteSpace(model.Version))
                 {
-                    var versionAttr = t.GetCustomAttribute<HardwareVersionAttribute>(true);
-                    if (versionAttr == null || versionAttr.Version != new Version(model.Version)) return false;
+                    var versionAttrs = t.GetCustomAttributes<HardwareVersionAttribute>(true);
+                    if (!versionAttrs.Any(a => a.Version == new Version(model.Version))) return false;
                 }
                 return true;
             });

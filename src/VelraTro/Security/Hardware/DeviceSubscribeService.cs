@@ -30,8 +30,8 @@ namespace VelraTro.Security.Hardware
         {
             // The cast gives null if the model's service is not an attendance service, and
             // PushAsync would then throw.
-            var serivce = _provider.GetHardwareService(request.Model) as IDownstreamAttendanceService;
-            if (!await serivce.PushAsync(request.Channel))
+            var service = _provider.GetHardwareService(request.Model) as IDownstreamAttendanceService;
+            if (!await service.PushAsync(request.Channel))
             {
                 throw new FailException($"向设备{request.Channel},下发命令失败");
             }

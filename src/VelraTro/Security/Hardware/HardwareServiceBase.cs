@@ -140,9 +140,9 @@ namespace VelraTro.Security.Hardware
                 }
                 return executor.Execute(this, Array.Empty<object>());
             }
-            catch (Exception rex)
+            catch (Exception ex)
             {
-                _logger.LogError(rex, rex.Message);
+                _logger.LogError(ex, ex.Message);
                 return null;
             }
         }

@@ -111,6 +111,7 @@ namespace VelraTro.Security.Hardware
                         }
                         else if (stream.HasVal())
                         {
+                            // The same stream is handed to every body-bound parameter.
                             try
                             {
                                 bindResult = await binder.BindModelAsync(stream, Encoding);
@@ -123,8 +124,6 @@ namespace VelraTro.Security.Hardware
                         }
 
                         args[i++] = value;
-                        // The same stream is handed to every body-bound parameter.
-                        value = null;
                     }
                     // Async handlers are awaited so their result, not the Task, is returned.
                     if (executor.IsMethodAsync)
